@@ -2237,7 +2237,7 @@ internal partial class Module1
 							IntPtr block = Marshal.ReAllocHGlobal(new IntPtr(begin), new IntPtr((int)(*__pexit_list_size * 4u + 8u)));
 							end = (delegate*<void>*)((byte*)end + ((byte*)block.ToPointer() - (byte*)begin));
 							begin = (delegate*<void>*)block.ToPointer();
-							*__pexit_list_size = *__pexit_list_size + 4u;
+							*__pexit_list_size = *__pexit_list_size + 2u;
 						}
 					}
 					*end = func;
