@@ -1,4 +1,4 @@
-using b;
+using CrtImplementationDetails;
 using std;
 using System;
 using System.Diagnostics;
@@ -804,20 +804,20 @@ internal partial class Module1
 	internal unsafe static void CStringEmpty(MyCOMHelper.CString* t)
 	{
 		uint num = (uint)(*(int*)t);
-		if (num - 12u != (uint)Module1.em)
+		if (num - 12u != (uint)Module1.emptyStringData)
 		{
 			if (Module1.InterlockedDecrement((int*)(num - 12u)) <= 0)
 			{
 				Module1.delete((void*)(*(int*)t - 12));
 			}
-			*(int*)t = (int)Module1.el;
+			*(int*)t = (int)Module1.emptyStringChars;
 		}
 	}
 
 	internal unsafe static void CStringRelease(MyCOMHelper.CString* t)
 	{
 		uint num = (uint)(*(int*)t);
-		if (num - 12u != (uint)Module1.em)
+		if (num - 12u != (uint)Module1.emptyStringData)
 		{
 			if (Module1.InterlockedDecrement((int*)(num - 12u)) <= 0)
 			{
@@ -1136,7 +1136,7 @@ internal partial class Module1
 
 	internal unsafe static int GetString56(CPhoneToneDecoder* t, char** pVal)
 	{
-		*(int*)pVal = (int)Module1.vv((MyCOMHelper.CString*)((long)t + 56L));
+		*(int*)pVal = (int)Module1.CStringAllocSysString((MyCOMHelper.CString*)((long)t + 56L));
 		return 0;
 	}
 
@@ -1147,13 +1147,13 @@ internal partial class Module1
 
 	internal unsafe static int GetString60(CPhoneToneDecoder* t, char** pVal)
 	{
-		*(int*)pVal = (int)Module1.vv((MyCOMHelper.CString*)((long)t + 60L));
+		*(int*)pVal = (int)Module1.CStringAllocSysString((MyCOMHelper.CString*)((long)t + 60L));
 		return 0;
 	}
 
 	internal unsafe static int GetString64(CPhoneToneDecoder* t, char** pVal)
 	{
-		*(int*)pVal = (int)Module1.vv((MyCOMHelper.CString*)((long)t + 64L));
+		*(int*)pVal = (int)Module1.CStringAllocSysString((MyCOMHelper.CString*)((long)t + 64L));
 		return 0;
 	}
 
@@ -1244,13 +1244,13 @@ internal partial class Module1
 
 	internal unsafe static int GetString184(CPhoneToneDecoder* t, char** pVal)
 	{
-		*(int*)pVal = (int)Module1.vv((MyCOMHelper.CString*)((long)t + 184L));
+		*(int*)pVal = (int)Module1.CStringAllocSysString((MyCOMHelper.CString*)((long)t + 184L));
 		return 0;
 	}
 
 	internal unsafe static int GetString180(CPhoneToneDecoder* t, char** pVal)
 	{
-		*(int*)pVal = (int)Module1.vv((MyCOMHelper.CString*)((long)t + 180L));
+		*(int*)pVal = (int)Module1.CStringAllocSysString((MyCOMHelper.CString*)((long)t + 180L));
 		return 0;
 	}
 
@@ -1888,7 +1888,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool NeedsNativeInitialization()
 	{
-		return (Module1.abg() && !Module1.ru) || (Module1.abh() && !Module1.rw && (int)Module1.__native_startup_state == 0);
+		return (Module1.HasPerProcess() && !Module1.initializedPerProcess) || (Module1.HasNative() && !Module1.initializedNative && (int)Module1.__native_startup_state == 0);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -1935,15 +1935,15 @@ internal partial class Module1
 	[SecurityCritical]
 	internal unsafe static void InitializeDefaultAppDomain(LanguageSupport* t)
 	{
-		Module1.SetErrorMessage((dx*)t, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
-		Module1.abk();
+		Module1.SetErrorMessage((ErrorMessageHandle*)t, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+		Module1.InitializeDefaultDomain();
 	}
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
 	internal unsafe static void InitializeUninitializer(LanguageSupport* t)
 	{
-		Module1.SetErrorMessage((dx*)t, "The C++ module failed to load during registration for the unload events.\n");
+		Module1.SetErrorMessage((ErrorMessageHandle*)t, "The C++ module failed to load during registration for the unload events.\n");
 		Module1.RegisterModuleUninitializer(new EventHandler(Module1.DomainUnload));
 	}
 
@@ -1957,14 +1957,14 @@ internal partial class Module1
 	internal unsafe static int NativeExitCallback(void* cookie)
 	{
 		Module1._exit_callback();
-		Module1.ru = false;
+		Module1.initializedPerProcess = false;
 		if (Module1.sa)
 		{
 			Module1._cexit();
 			Module1.__native_startup_state = (__enative_startup_state)0;
 			Module1.sa = false;
 		}
-		Module1.rw = false;
+		Module1.initializedNative = false;
 		return 0;
 	}
 
@@ -1975,11 +1975,11 @@ internal partial class Module1
 	{
 		if (Module1.initialized != 0 && Interlocked.Exchange(ref Module1.uninitialized, 1) == 0)
 		{
-			bool flag = Interlocked.Decrement(ref Module1.rx) == 0;
+			bool flag = Interlocked.Decrement(ref Module1.appDomainCount) == 0;
 			Module1.RunAppDomainExit();
 			if (flag)
 			{
-				Module1.acb();
+				Module1.UninitializeDefaultDomain();
 			}
 		}
 	}
@@ -1991,11 +1991,11 @@ internal partial class Module1
 	{
 		try
 		{
-			bool flag = Interlocked.Decrement(ref Module1.rx) == 0;
+			bool flag = Interlocked.Decrement(ref Module1.appDomainCount) == 0;
 			Module1.RunAppDomainExit();
 			if (flag)
 			{
-				Module1.acb();
+				Module1.UninitializeDefaultDomain();
 			}
 		}
 		catch (Exception nestedException)
@@ -2011,14 +2011,14 @@ internal partial class Module1
 	[SecurityCritical]
 	internal unsafe static LanguageSupport* LanguageSupportCreate(LanguageSupport* t)
 	{
-		Module1.AllocErrorHandle((dx*)t);
+		Module1.AllocErrorHandle((ErrorMessageHandle*)t);
 		return t;
 	}
 
 	[SecurityCritical]
 	internal unsafe static void LanguageSupportDestroy(LanguageSupport* t)
 	{
-		Module1.FreeErrorHandle((dx*)t);
+		Module1.FreeErrorHandle((ErrorMessageHandle*)t);
 	}
 
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
@@ -2030,17 +2030,17 @@ internal partial class Module1
 		RuntimeHelpers.PrepareConstrainedRegions();
 		try
 		{
-			Module1.SetErrorMessage((dx*)t, "The C++ module failed to load.\n");
+			Module1.SetErrorMessage((ErrorMessageHandle*)t, "The C++ module failed to load.\n");
 			RuntimeHelpers.PrepareConstrainedRegions();
 			try
 			{
 			}
 			finally
 			{
-				Interlocked.Increment(ref Module1.rx);
+				Interlocked.Increment(ref Module1.appDomainCount);
 				flag = true;
 			}
-			Module1.aby(t);
+			Module1.LanguageSupportInitializeCore(t);
 		}
 		catch (Exception ex)
 		{
@@ -2048,7 +2048,7 @@ internal partial class Module1
 			{
 				Module1.CleanupOnFailure(t, ex);
 			}
-			Module1.ThrowModuleLoadException(Module1.GetErrorMessage((dx*)t), ex);
+			Module1.ThrowModuleLoadException(Module1.GetErrorMessage((ErrorMessageHandle*)t), ex);
 		}
 		catch
 		{
@@ -2056,13 +2056,13 @@ internal partial class Module1
 			{
 				Module1.CleanupOnFailure(t, null);
 			}
-			Module1.ThrowModuleLoadException(Module1.GetErrorMessage((dx*)t), null);
+			Module1.ThrowModuleLoadException(Module1.GetErrorMessage((ErrorMessageHandle*)t), null);
 		}
 	}
 
 	[SecuritySafeCritical]
 	[DebuggerStepThrough]
-	internal unsafe static dx* AllocErrorHandle(dx* t)
+	internal unsafe static ErrorMessageHandle* AllocErrorHandle(ErrorMessageHandle* t)
 	{
 		IntPtr value = (IntPtr)GCHandle.Alloc(null);
 		*(int*)t = (int)value.ToPointer();
@@ -2071,7 +2071,7 @@ internal partial class Module1
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal unsafe static void FreeErrorHandle(dx* t)
+	internal unsafe static void FreeErrorHandle(ErrorMessageHandle* t)
 	{
 		GCHandle gchandle = (GCHandle)new IntPtr(*(int*)t);
 		gchandle.Free();
@@ -2080,7 +2080,7 @@ internal partial class Module1
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal unsafe static dx* SetErrorMessage(dx* v, string t)
+	internal unsafe static ErrorMessageHandle* SetErrorMessage(ErrorMessageHandle* v, string t)
 	{
 		GCHandle gchandle = (GCHandle)new IntPtr(*(int*)v);
 		gchandle.Target = t;
@@ -2088,7 +2088,7 @@ internal partial class Module1
 	}
 
 	[SecuritySafeCritical]
-	internal unsafe static string GetErrorMessage(dx* t)
+	internal unsafe static string GetErrorMessage(ErrorMessageHandle* t)
 	{
 		GCHandle gchandle = (GCHandle)new IntPtr(*(int*)t);
 		return (string)gchandle.Target;
@@ -2111,7 +2111,7 @@ internal partial class Module1
 	internal unsafe static void SetThreadContext(object value)
 	{
 		Module1.threadContextHandle = null;
-		Module1.aco(value);
+		Module1.AllocThreadContextHandle(value);
 	}
 
 	[SecuritySafeCritical]
@@ -2119,7 +2119,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool HasThreadContext()
 	{
-		return Module1.acp() != null;
+		return Module1.GetThreadContext() != null;
 	}
 
 	[SecurityCritical]
@@ -2141,7 +2141,7 @@ internal partial class Module1
 		Module1.threadContextCount = Module1.threadContextCount - 1;
 		if (Module1.threadContextCount == 0)
 		{
-			Module1.acq();
+			Module1.FreeThreadContextHandle();
 		}
 	}
 
@@ -2149,14 +2149,14 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal static void LockThreadContext()
 	{
-		Monitor.Enter(Module1.acp());
+		Monitor.Enter(Module1.GetThreadContext());
 	}
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
 	internal static void UnlockThreadContext()
 	{
-		Monitor.Exit(Module1.acp());
+		Monitor.Exit(Module1.GetThreadContext());
 	}
 
 	[DebuggerStepThrough]
@@ -2271,9 +2271,9 @@ internal partial class Module1
 		if (Module1.CreateAndCheckThreadContext() == flag)
 		{
 			IntPtr intPtr = Marshal.AllocHGlobal(128);
-			Module1.sf = (delegate*<void>*)Module1.EncodePointer(intPtr.ToPointer());
-			Module1.sg = Module1.sf;
-			Module1.se = 32u;
+			Module1.__onexitbegin_m = (delegate*<void>*)Module1.EncodePointer(intPtr.ToPointer());
+			Module1.__onexitend_m = Module1.__onexitbegin_m;
+			Module1.__exit_list_size = 32u;
 			result = 1;
 		}
 		return result;
@@ -2324,10 +2324,10 @@ internal partial class Module1
 				Module1.LockitAcquire(num);
 				flag = true;
 			}
-			while (Module1.sw != null)
+			while (Module1.facetListHead != null)
 			{
-				std._Fac_node* node = Module1.sw;
-				Module1.sw = *(std._Fac_node**)node;
+				std._Fac_node* node = Module1.facetListHead;
+				Module1.facetListHead = *(std._Fac_node**)node;
 				Module1.FacetNodeDelete(node, 1u);
 			}
 		}
@@ -2342,7 +2342,7 @@ internal partial class Module1
 
 	internal unsafe static void* FacetNodeDelete(std._Fac_node* t, uint v)
 	{
-		Module1.adf(t);
+		Module1.FacetNodeDestroy(t);
 		if ((v & 1u) != 0u)
 		{
 			Module1.delete((void*)t);
