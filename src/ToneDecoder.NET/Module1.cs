@@ -803,10 +803,10 @@ internal partial class Module1
 
 	internal unsafe static void CStringEmpty(MyCOMHelper.CString* t)
 	{
-		uint num = (uint)(*(int*)t);
-		if (num - 12u != (uint)Module1.emptyStringData)
+		uint chars = (uint)(*(int*)t);
+		if (chars - 12u != (uint)Module1.emptyStringData)
 		{
-			if (Module1.InterlockedDecrement((int*)(num - 12u)) <= 0)
+			if (Module1.InterlockedDecrement((int*)(chars - 12u)) <= 0)
 			{
 				Module1.delete((void*)(*(int*)t - 12));
 			}
@@ -816,10 +816,10 @@ internal partial class Module1
 
 	internal unsafe static void CStringRelease(MyCOMHelper.CString* t)
 	{
-		uint num = (uint)(*(int*)t);
-		if (num - 12u != (uint)Module1.emptyStringData)
+		uint chars = (uint)(*(int*)t);
+		if (chars - 12u != (uint)Module1.emptyStringData)
 		{
-			if (Module1.InterlockedDecrement((int*)(num - 12u)) <= 0)
+			if (Module1.InterlockedDecrement((int*)(chars - 12u)) <= 0)
 			{
 				Module1.delete((void*)(*(int*)t - 12));
 			}
@@ -829,10 +829,10 @@ internal partial class Module1
 	internal unsafe static void EnableDecoder(CBaseDecoder* t, int DecFlag, int bEnable)
 	{
 		CSampleEvent* event_ = null;
-		int num = 0;
-		int num2 = *(int*)((long)t + 1580L);
-		int num3 = num2 & DecFlag;
-		if ((num3 != 0 && bEnable != 0) || (num3 == 0 && bEnable == 0))
+		int eventGroup = 0;
+		int flags = *(int*)((long)t + 1580L);
+		int enabled = flags & DecFlag;
+		if ((enabled != 0 && bEnable != 0) || (enabled == 0 && bEnable == 0))
 		{
 			return;
 		}
@@ -845,7 +845,7 @@ internal partial class Module1
 		case 1024:
 		case 2048:
 			event_ = (CSampleEvent*)((long)t + 84);
-			num = 2;
+			eventGroup = 2;
 			break;
 		case 4:
 			event_ = (CSampleEvent*)((long)t + 328);
@@ -853,7 +853,7 @@ internal partial class Module1
 		case 8:
 		case 16:
 			event_ = (CSampleEvent*)((long)t + 656);
-			num = 1;
+			eventGroup = 1;
 			break;
 		case 32:
 			event_ = (CSampleEvent*)((long)t + 768);
@@ -876,17 +876,17 @@ internal partial class Module1
 		}
 		if (bEnable != 0)
 		{
-			*(int*)((long)t + 1580L) = (num2 | DecFlag);
+			*(int*)((long)t + 1580L) = (flags | DecFlag);
 			Module1.SampleAddEvent((CSample*)((long)t + 1488), event_);
 			return;
 		}
-		int num5 = (~DecFlag & num2);
-		*(int*)((long)t + 1580L) = num5;
-		if (num == 1 && ((num5 & 8) != 0 || (num5 & 16) != 0))
+		int remaining = (~DecFlag & flags);
+		*(int*)((long)t + 1580L) = remaining;
+		if (eventGroup == 1 && ((remaining & 8) != 0 || (remaining & 16) != 0))
 		{
 			return;
 		}
-		if (num == 2 && ((num5 & 2) != 0 || (num5 & 1024) != 0 || (num5 & 2048) != 0))
+		if (eventGroup == 2 && ((remaining & 2) != 0 || (remaining & 1024) != 0 || (remaining & 2048) != 0))
 		{
 			return;
 		}
@@ -896,17 +896,17 @@ internal partial class Module1
 	internal unsafe static int StringToWaveFmt(string WaveStr, tWAVEFORMATEX* WaveFmt)
 	{
 		int length = WaveStr.Length;
-		int num = 0;
-		int num2 = length / 2;
-		if (num < num2)
+		int i = 0;
+		int count = length / 2;
+		if (i < count)
 		{
 			do
 			{
-				string s = WaveStr.Substring(num * 2, 2);
-				*((sbyte*)WaveFmt + num) = (sbyte)int.Parse(s, NumberStyles.HexNumber);
-				num = num + 1;
+				string s = WaveStr.Substring(i * 2, 2);
+				*((sbyte*)WaveFmt + i) = (sbyte)int.Parse(s, NumberStyles.HexNumber);
+				i = i + 1;
 			}
-			while (num < num2);
+			while (i < count);
 		}
 		return 0;
 	}
@@ -1088,50 +1088,50 @@ internal partial class Module1
 
 	internal unsafe static int GetFrequencyLevel(CPhoneToneDecoder* t, double Frequency, double* retvalue)
 	{
-		int num;
+		int hr;
 		if (retvalue != null)
 		{
-			uint num2 = (uint)(*(int*)((long)t + 16L));
-			if (num2 != 0u)
+			uint decoder = (uint)(*(int*)((long)t + 16L));
+			if (decoder != 0u)
 			{
-				*retvalue = Module1.DetectToneFreqsGetLevel((CDetectToneFreqs*)(num2 + 656u), (float)Frequency);
-				num = 0;
+				*retvalue = Module1.DetectToneFreqsGetLevel((CDetectToneFreqs*)(decoder + 656u), (float)Frequency);
+				hr = 0;
 			}
 			else
 			{
 				*retvalue = -1.0;
-				num = 0;
+				hr = 0;
 			}
 		}
 		else
 		{
-			num = -2147467261;
+			hr = -2147467261;
 		}
-		return num;
+		return hr;
 	}
 
 	internal unsafe static int GetDetectedFrequencies(CPhoneToneDecoder* t, double* Frequency, double* secondFreq)
 	{
-		int num;
+		int hr;
 		if (Frequency != null && secondFreq != null)
 		{
 			*Frequency = 0.0;
 			*secondFreq = 0.0;
-			uint num2 = (uint)(*(int*)((long)t + 16L));
-			if (num2 == 0u)
+			uint decoder = (uint)(*(int*)((long)t + 16L));
+			if (decoder == 0u)
 			{
-				num = -2147467259;
+				hr = -2147467259;
 			}
 			else
 			{
-				num = Module1.DetectToneFreqsGetFrequencies((CDetectToneFreqs*)(num2 + 656u), Frequency, secondFreq);
+				hr = Module1.DetectToneFreqsGetFrequencies((CDetectToneFreqs*)(decoder + 656u), Frequency, secondFreq);
 			}
 		}
 		else
 		{
-			num = -2147467261;
+			hr = -2147467261;
 		}
-		return num;
+		return hr;
 	}
 
 	internal unsafe static int GetString56(CPhoneToneDecoder* t, char** pVal)
@@ -1267,26 +1267,26 @@ internal partial class Module1
 
 	internal unsafe static int SetInt108(CPhoneToneDecoder* t, int newVal)
 	{
-		int num;
+		int hr;
 		if ((uint)newVal <= 6u)
 		{
 			if (newVal != *(int*)((long)t + 108L))
 			{
 				*(int*)((long)t + 108L) = newVal;
 				Module1.wn(t, *(int*)((long)t + 276L), 4);
-				num = 0;
+				hr = 0;
 			}
 			else
 			{
 				*(int*)((long)t + 108L) = newVal;
-				num = 0;
+				hr = 0;
 			}
 		}
 		else
 		{
-			num = -2147024809;
+			hr = -2147024809;
 		}
-		return num;
+		return hr;
 	}
 
 	internal unsafe static int GetFloat112(CPhoneToneDecoder* t, float* pVal)
@@ -1309,26 +1309,26 @@ internal partial class Module1
 
 	internal unsafe static int SetInt116(CPhoneToneDecoder* t, int newVal)
 	{
-		int num;
+		int hr;
 		if ((uint)newVal <= 4u)
 		{
 			if (newVal != *(int*)((long)t + 116L))
 			{
 				*(int*)((long)t + 116L) = newVal;
 				Module1.wn(t, *(int*)((long)t + 276L), 4);
-				num = 0;
+				hr = 0;
 			}
 			else
 			{
 				*(int*)((long)t + 116L) = newVal;
-				num = 0;
+				hr = 0;
 			}
 		}
 		else
 		{
-			num = -2147024809;
+			hr = -2147024809;
 		}
-		return num;
+		return hr;
 	}
 
 	internal unsafe static int GetShort138(CPhoneToneDecoder* t, short* pVal)
@@ -1417,10 +1417,10 @@ internal partial class Module1
 			return -2147024809;
 		}
 		*(float*)((long)t + 160L) = newVal;
-		uint num = (uint)(*(int*)((long)t + 16L));
-		if (num != 0u)
+		uint decoder = (uint)(*(int*)((long)t + 16L));
+		if (decoder != 0u)
 		{
-			Module1.DecBaudotCodeSetFrequencies((CDecBaudotCode*)(num + 328u), newVal, *(float*)((long)t + 156L));
+			Module1.DecBaudotCodeSetFrequencies((CDecBaudotCode*)(decoder + 328u), newVal, *(float*)((long)t + 156L));
 		}
 		return 0;
 	}
@@ -1438,10 +1438,10 @@ internal partial class Module1
 			return -2147024809;
 		}
 		*(float*)((long)t + 156L) = newVal;
-		uint num = (uint)(*(int*)((long)t + 16L));
-		if (num != 0u)
+		uint decoder = (uint)(*(int*)((long)t + 16L));
+		if (decoder != 0u)
 		{
-			Module1.DecBaudotCodeSetFrequencies((CDecBaudotCode*)(num + 328u), *(float*)((long)t + 160L), newVal);
+			Module1.DecBaudotCodeSetFrequencies((CDecBaudotCode*)(decoder + 328u), *(float*)((long)t + 160L), newVal);
 		}
 		return 0;
 	}
@@ -1975,9 +1975,9 @@ internal partial class Module1
 	{
 		if (Module1.initialized != 0 && Interlocked.Exchange(ref Module1.uninitialized, 1) == 0)
 		{
-			bool flag = Interlocked.Decrement(ref Module1.appDomainCount) == 0;
+			bool lastDomain = Interlocked.Decrement(ref Module1.appDomainCount) == 0;
 			Module1.RunAppDomainExit();
-			if (flag)
+			if (lastDomain)
 			{
 				Module1.UninitializeDefaultDomain();
 			}
@@ -1991,9 +1991,9 @@ internal partial class Module1
 	{
 		try
 		{
-			bool flag = Interlocked.Decrement(ref Module1.appDomainCount) == 0;
+			bool lastDomain = Interlocked.Decrement(ref Module1.appDomainCount) == 0;
 			Module1.RunAppDomainExit();
-			if (flag)
+			if (lastDomain)
 			{
 				Module1.UninitializeDefaultDomain();
 			}
@@ -2026,7 +2026,7 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal unsafe static void LanguageSupportInitialize(LanguageSupport* t)
 	{
-		bool flag = false;
+		bool counted = false;
 		RuntimeHelpers.PrepareConstrainedRegions();
 		try
 		{
@@ -2038,13 +2038,13 @@ internal partial class Module1
 			finally
 			{
 				Interlocked.Increment(ref Module1.appDomainCount);
-				flag = true;
+				counted = true;
 			}
 			Module1.LanguageSupportInitializeCore(t);
 		}
 		catch (Exception ex)
 		{
-			if (flag)
+			if (counted)
 			{
 				Module1.CleanupOnFailure(t, ex);
 			}
@@ -2052,7 +2052,7 @@ internal partial class Module1
 		}
 		catch
 		{
-			if (flag)
+			if (counted)
 			{
 				Module1.CleanupOnFailure(t, null);
 			}
@@ -2080,11 +2080,11 @@ internal partial class Module1
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal unsafe static ErrorMessageHandle* SetErrorMessage(ErrorMessageHandle* v, string t)
+	internal unsafe static ErrorMessageHandle* SetErrorMessage(ErrorMessageHandle* t, string message)
 	{
-		GCHandle gchandle = (GCHandle)new IntPtr(*(int*)v);
-		gchandle.Target = t;
-		return v;
+		GCHandle gchandle = (GCHandle)new IntPtr(*(int*)t);
+		gchandle.Target = message;
+		return t;
 	}
 
 	[SecuritySafeCritical]
@@ -2310,8 +2310,8 @@ internal partial class Module1
 
 	internal unsafe static void FacetListTidy()
 	{
-		int num = 0;
-		bool flag = false;
+		int lockKind = 0;
+		bool locked = false;
 		RuntimeHelpers.PrepareConstrainedRegions();
 		try
 		{
@@ -2321,8 +2321,8 @@ internal partial class Module1
 			}
 			finally
 			{
-				Module1.LockitAcquire(num);
-				flag = true;
+				Module1.LockitAcquire(lockKind);
+				locked = true;
 			}
 			while (Module1.facetListHead != null)
 			{
@@ -2333,9 +2333,9 @@ internal partial class Module1
 		}
 		finally
 		{
-			if (flag)
+			if (locked)
 			{
-				Module1.LockitRelease(num);
+				Module1.LockitRelease(lockKind);
 			}
 		}
 	}
