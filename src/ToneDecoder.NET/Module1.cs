@@ -876,11 +876,11 @@ internal partial class Module1
 		}
 		if (bEnable != 0)
 		{
-			*(int*)((long)t + 1580L) = (flags | DecFlag);
+			*(int*)((long)t + 1580L) = flags | DecFlag;
 			Module1.SampleAddEvent((CSample*)((long)t + 1488), event_);
 			return;
 		}
-		int remaining = (~DecFlag & flags);
+		int remaining = ~DecFlag & flags;
 		*(int*)((long)t + 1580L) = remaining;
 		if (eventGroup == 1 && ((remaining & 8) != 0 || (remaining & 16) != 0))
 		{
@@ -895,15 +895,13 @@ internal partial class Module1
 
 	internal unsafe static int StringToWaveFmt(string WaveStr, tWAVEFORMATEX* WaveFmt)
 	{
-		int length = WaveStr.Length;
 		int i = 0;
-		int count = length / 2;
+		int count = WaveStr.Length / 2;
 		if (i < count)
 		{
 			do
 			{
-				string s = WaveStr.Substring(i * 2, 2);
-				*((sbyte*)WaveFmt + i) = (sbyte)int.Parse(s, NumberStyles.HexNumber);
+				*((sbyte*)WaveFmt + i) = (sbyte)int.Parse(WaveStr.Substring(i * 2, 2), NumberStyles.HexNumber);
 				i = i + 1;
 			}
 			while (i < count);
@@ -1058,7 +1056,7 @@ internal partial class Module1
 	internal unsafe static int SetEnableFlag1(CPhoneToneDecoder* t, short newVal)
 	{
 		*(short*)((long)t + 134L) = newVal;
-		Module1.EnableDecoder((CBaseDecoder*)(*(int*)((long)t + 16L)), 1, (int)newVal);
+		Module1.EnableDecoder((CBaseDecoder*)(*(int*)((long)t + 16L)), 1, newVal);
 		return 0;
 	}
 
@@ -1552,14 +1550,14 @@ internal partial class Module1
 
 	internal unsafe static int SetInt100(CPhoneToneDecoder* t, short newVal)
 	{
-		if ((int)newVal != *(int*)((long)t + 100L))
+		if (newVal != *(int*)((long)t + 100L))
 		{
-			*(int*)((long)t + 100L) = (int)newVal;
+			*(int*)((long)t + 100L) = newVal;
 			Module1.wn(t, *(int*)((long)t + 276L), 1);
 		}
 		else
 		{
-			*(int*)((long)t + 100L) = (int)newVal;
+			*(int*)((long)t + 100L) = newVal;
 		}
 		return 0;
 	}
@@ -1620,7 +1618,7 @@ internal partial class Module1
 	internal unsafe static int SetEnableFlag8192(CPhoneToneDecoder* t, short newVal)
 	{
 		*(short*)((long)t + 124L) = newVal;
-		Module1.EnableDecoder((CBaseDecoder*)(*(int*)((long)t + 16L)), 8192, (int)newVal);
+		Module1.EnableDecoder((CBaseDecoder*)(*(int*)((long)t + 16L)), 8192, newVal);
 		return 0;
 	}
 
@@ -1647,7 +1645,7 @@ internal partial class Module1
 		}
 		else
 		{
-			*fSeconds = (double)nSample / (double)(*(int*)((long)t + 276L));
+			*fSeconds = (double)nSample / *(int*)((long)t + 276L);
 		}
 		return 0;
 	}
@@ -1670,7 +1668,7 @@ internal partial class Module1
 
 	internal unsafe static int GetChannelFloat252(CPhoneToneDecoder* t, float* pVal)
 	{
-		*pVal = *(float*)((long)((long)(*(int*)((long)t + 268L)) << 2) + (long)t + 252L);
+		*pVal = *(float*)(((long)(*(int*)((long)t + 268L)) << 2) + (long)t + 252L);
 		return 0;
 	}
 
@@ -1680,14 +1678,14 @@ internal partial class Module1
 		{
 			return -2147024809;
 		}
-		*(float*)((long)((long)(*(int*)((long)t + 268L)) << 2) + (long)t + 252L) = newVal;
+		*(float*)(((long)(*(int*)((long)t + 268L)) << 2) + (long)t + 252L) = newVal;
 		Module1.wn(t, *(int*)((long)t + 276L), 1);
 		return 0;
 	}
 
 	internal unsafe static int GetChannelFloat236(CPhoneToneDecoder* t, float* pVal)
 	{
-		*pVal = *(float*)((long)((long)(*(int*)((long)t + 268L)) << 2) + (long)t + 236L);
+		*pVal = *(float*)(((long)(*(int*)((long)t + 268L)) << 2) + (long)t + 236L);
 		return 0;
 	}
 
@@ -1697,7 +1695,7 @@ internal partial class Module1
 		{
 			return -2147024809;
 		}
-		*(float*)((long)((long)(*(int*)((long)t + 268L)) << 2) + (long)t + 236L) = newVal;
+		*(float*)(((long)(*(int*)((long)t + 268L)) << 2) + (long)t + 236L) = newVal;
 		Module1.wn(t, *(int*)((long)t + 276L), 1);
 		return 0;
 	}
@@ -1880,7 +1878,7 @@ internal partial class Module1
 	[SecuritySafeCritical]
 	internal unsafe static int KeepAliveCallback(void* cookie)
 	{
-		GC.KeepAlive(2147483647);
+		GC.KeepAlive(int.MaxValue);
 		return 0;
 	}
 
@@ -2266,12 +2264,10 @@ internal partial class Module1
 	[SecurityCritical]
 	internal unsafe static int _initatexit_m()
 	{
-		bool flag = true;
 		int result = 0;
-		if (Module1.CreateAndCheckThreadContext() == flag)
+		if (Module1.CreateAndCheckThreadContext())
 		{
-			IntPtr intPtr = Marshal.AllocHGlobal(128);
-			Module1.__onexitbegin_m = (delegate*<void>*)Module1.EncodePointer(intPtr.ToPointer());
+			Module1.__onexitbegin_m = (delegate*<void>*)Module1.EncodePointer(Marshal.AllocHGlobal(128).ToPointer());
 			Module1.__onexitend_m = Module1.__onexitbegin_m;
 			Module1.__exit_list_size = 32u;
 			result = 1;
@@ -2283,11 +2279,9 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal unsafe static int _initatexit_app_domain()
 	{
-		bool flag = true;
-		if (Module1.CreateAndCheckThreadContext() == flag)
+		if (Module1.CreateAndCheckThreadContext())
 		{
-			IntPtr intPtr = Marshal.AllocHGlobal(128);
-			Module1.__onexitbegin_app_domain = (delegate*<void>*)Module1.EncodePointer(intPtr.ToPointer());
+			Module1.__onexitbegin_app_domain = (delegate*<void>*)Module1.EncodePointer(Marshal.AllocHGlobal(128).ToPointer());
 			Module1.__onexitend_app_domain = Module1.__onexitbegin_app_domain;
 			Module1.__exit_list_size_app_domain = 32u;
 		}
