@@ -121,8 +121,9 @@ namespace BelnoTra.ToneDecoderNet
             m_minute = int.Parse(valid.Substring(2, 2));
 
             string issued = CheckField(tail[1], 7, true, "issue time");
-            int year = DateTime.UtcNow.Year;
+            DateTime now = DateTime.UtcNow;
             int day = int.Parse(issued.Substring(0, 3));
+            int year = day - now.DayOfYear > 182 ? now.Year - 1 : now.Year;
             int hour = int.Parse(issued.Substring(3, 2));
             int minute = int.Parse(issued.Substring(5, 2));
             if (day < 1 || day > (DateTime.IsLeapYear(year) ? 366 : 365) || hour > 23 || minute > 59)

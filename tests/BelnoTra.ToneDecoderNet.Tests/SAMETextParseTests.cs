@@ -15,7 +15,6 @@ namespace BelnoTra.ToneDecoderNet.Tests
             Assert.Equal("TOR", parse.EventType);
             Assert.Equal("KEWX/NWS", parse.Station);
             Assert.Equal(DateTimeKind.Utc, parse.IssueDateTime.Kind);
-            Assert.Equal(DateTime.UtcNow.Year, parse.IssueDateTime.Year);
             Assert.Equal(344, parse.IssueDateTime.DayOfYear);
             Assert.Equal(new TimeSpan(17, 45, 0), parse.IssueDateTime.TimeOfDay);
 
@@ -32,6 +31,16 @@ namespace BelnoTra.ToneDecoderNet.Tests
             Assert.Equal(491, williamson.CountyCode);
             Assert.Equal("Williamson County", williamson.CountyName);
             Assert.Equal("TX", williamson.StateNameShort);
+        }
+
+        [Fact]
+        public void DatesTheIssueTimeInTheHalfYearBeforeParsing()
+        {
+            DateTime now = DateTime.UtcNow;
+            DateTime issued = new DateTime(now.Year, now.Month, now.Day, now.Hour, now.Minute, 0, DateTimeKind.Utc).AddDays(-120);
+            string header = "ZCZC-WXR-TOR-048453+0030-" + issued.DayOfYear.ToString("D3") + issued.ToString("HHmm") + "-KEWX/NWS-";
+
+            Assert.Equal(issued, new SAMETextParse(header).IssueDateTime);
         }
 
         [Theory]
